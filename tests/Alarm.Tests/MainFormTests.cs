@@ -193,10 +193,7 @@ namespace Alarm.Tests
         private void openMainForm(params string[] alarms)
         {
             File.WriteAllText(alarmsFile, "<alarms>" + string.Concat(alarms) + "</alarms>");
-            if (form != null)
-            {
-                form.Dispose();
-            }
+            form?.Dispose();
             form = new MainForm();
             form.Show();
             Application.DoEvents();
