@@ -117,6 +117,11 @@ namespace Alarm.Tests
         [Fact]
         public void dueAlarmShowsItsMessageWithTheToneAndIsDeleted()
         {
+            // The due alarm is this minute's, so the minute must not turn before the tick.
+            while (DateTime.Now.Second > 55)
+            {
+                System.Threading.Thread.Sleep(500);
+            }
             openMainForm(alarm("1", DateTime.Now, "Due"), alarm("2", DateTime.Now.AddHours(1), "Later"));
             field<Settings>(form, "settingsForm").tonePathField.Text = tone;
             WindowsMediaPlayer player = field<WindowsMediaPlayer>(form, "player");
