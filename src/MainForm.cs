@@ -48,10 +48,10 @@ namespace Alarm
         private string dateTimeFormat = "dd - MM - yyyy   hh : mm tt";
         private bool showTip = true;
         /// <summary>
-        /// This sits next to the executable, unlike the settings file, which uses a path relative
-        /// to the working directory.
+        /// This and the settings file sit next to the executable, whatever the working directory.
         /// </summary>
         private string alarmsFileName = Directory.GetParent(Application.ExecutablePath) + @"\alarms.xml";
+        private string configFileName = Directory.GetParent(Application.ExecutablePath) + @"\AlarmConfig";
         public MainForm()
         {
             InitializeComponent();
@@ -237,7 +237,8 @@ namespace Alarm
 
         private void upTimetimer_Tick(object sender, System.EventArgs e)
         {
-            HMS aHMS = getHMS(Environment.TickCount);
+            // TickCount turns negative after 24.9 days of uptime; read unsigned, it lasts 49.7 days.
+            HMS aHMS = getHMS((uint)Environment.TickCount);
             uptimeMessage.msgLabel.Text = "System Uptime " + Environment.NewLine + aHMS.hour + "Hours, " + aHMS.minute + " mins.";
             // NotifyIcon.Text throws if it is longer than 63 characters; this text is the title,
             // the uptime label and two newlines.
@@ -427,7 +428,9 @@ namespace Alarm
             }
             foreach (AlarmBean currentAlarmDic in alarms)
             {
-                if (checkTwoDatesEqual(currentDateTime, DateTime.ParseExact(currentAlarmDic.alarmTime, dateTimeFormat, CultureInfo.InvariantCulture)))
+                DateTime alarmTime = DateTime.ParseExact(currentAlarmDic.alarmTime, dateTimeFormat, CultureInfo.InvariantCulture);
+                // An alarm whose minute passed while the app was closed or the machine asleep fires late.
+                if (checkTwoDatesEqual(currentDateTime, alarmTime) || alarmTime < currentDateTime)
                 {
                     AlarmMessage msgForm = new AlarmMessage(this);
                     msgForm.showMessage(currentAlarmDic.message);
@@ -462,13 +465,13 @@ namespace Alarm
             return newString;
         }
         //For calculate system uptime
-        private HMS getHMS(int milliSec)
+        private HMS getHMS(long milliSec)
         {
             // Example: 7,384,000 ms is 7384 s, which gives 2 hours, then 184 s left gives 3
             // minutes, then 4 seconds.
             HMS aHMS = new HMS();
             int dummy;
-            dummy = milliSec / 1000;
+            dummy = (int)(milliSec / 1000);
             aHMS.hour = dummy / 3600;
             int remainder = dummy % 3600;
             aHMS.minute = remainder / 60;
@@ -484,7 +487,7 @@ namespace Alarm
             aConfig.alarmTone = settingsForm.tonePathField.Text;
             aConfig.loadOnStartup = settingsForm.starupCheckbox.Checked;
             //serialize the settings object and write to file
-            Stream mStream = File.Open("AlarmConfig", FileMode.Create);
+            Stream mStream = File.Open(configFileName, FileMode.Create);
             XmlSerializer serializer = new XmlSerializer(aConfig.GetType());
             serializer.Serialize(mStream, aConfig);
             mStream.Close();
@@ -495,7 +498,7 @@ namespace Alarm
             try
             {
                 AlarmConfig aConfig = new AlarmConfig();
-                mStream = File.Open("AlarmConfig", FileMode.Open);
+                mStream = File.Open(configFileName, FileMode.Open);
                 XmlSerializer serializer = new XmlSerializer(aConfig.GetType());
                 aConfig = (AlarmConfig)serializer.Deserialize(mStream);
                 mStream.Close();

@@ -90,12 +90,12 @@ namespace Alarm
         public UptimeMessage()
         {
             InitializeComponent();
-            autoHideTimer = new Timer();
+            autoHideTimer = new Timer(this.components);
             autoHideTimer.Interval = 15000;
             autoHideTimer.Tick += new EventHandler(autoHideTimer_Tick);
             // The popup goes in the bottom-right corner of the primary screen's working area,
             // which excludes the taskbar.
-            Location = new Point(Screen.PrimaryScreen.WorkingArea.Width - this.Width, Screen.PrimaryScreen.WorkingArea.Height - this.Height);
+            Location = new Point(Screen.PrimaryScreen.WorkingArea.Right - this.Width, Screen.PrimaryScreen.WorkingArea.Bottom - this.Height);
             this.VisibleChanged += new EventHandler(UptimeMessage_VisibleChanged);
             showTimer.Interval = 1000 * 60 * 30;//30Mins
             showTimer.Start();

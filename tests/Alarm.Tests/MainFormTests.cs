@@ -12,19 +12,20 @@ using Xunit;
 namespace Alarm.Tests
 {
     /// <summary>
-    /// Each job through MainForm as Program starts it. alarms.xml lies next to the test host, and
-    /// AlarmConfig in the working directory.
+    /// Each job through MainForm as Program starts it. alarms.xml and AlarmConfig lie next to the
+    /// test host.
     /// </summary>
     public class MainFormTests : IDisposable
     {
         private static readonly string alarmsFile = Directory.GetParent(Application.ExecutablePath) + @"\alarms.xml";
+        private static readonly string configFile = Directory.GetParent(Application.ExecutablePath) + @"\AlarmConfig";
         private static readonly string tone = Path.GetFullPath("tone.wav");
         private MainForm form;
 
         public MainFormTests()
         {
             File.Delete(alarmsFile);
-            File.Delete("AlarmConfig");
+            File.Delete(configFile);
             File.WriteAllText(tone, "");
         }
 
@@ -117,11 +118,6 @@ namespace Alarm.Tests
         [Fact]
         public void dueAlarmShowsItsMessageWithTheToneAndIsDeleted()
         {
-            // The due alarm is this minute's, so the minute must not turn before the tick.
-            while (DateTime.Now.Second > 55)
-            {
-                System.Threading.Thread.Sleep(500);
-            }
             openMainForm(alarm("1", DateTime.Now, "Due"), alarm("2", DateTime.Now.AddHours(1), "Later"));
             field<Settings>(form, "settingsForm").tonePathField.Text = tone;
             WindowsMediaPlayer player = field<WindowsMediaPlayer>(form, "player");
@@ -165,7 +161,11 @@ namespace Alarm.Tests
             Assert.Equal(new[] { WMPPlayState.wmppsPlaying, WMPPlayState.wmppsStopped }, preview);
             Assert.Equal(Application.ExecutablePath, runValue());
 
+            // Started at login, the program has another working directory.
+            string workingDirectory = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
             openMainForm();
+            Environment.CurrentDirectory = workingDirectory;
             settings = field<Settings>(form, "settingsForm");
             Assert.Equal(tone, settings.tonePathField.Text);
             Assert.True(settings.starupCheckbox.Checked);
@@ -190,7 +190,7 @@ namespace Alarm.Tests
             click("settingsButton");
             Assert.Equal(tone, settings.tonePathField.Text);
             Assert.True(settings.starupCheckbox.Checked);
-            Assert.False(File.Exists("AlarmConfig"));
+            Assert.False(File.Exists(configFile));
         }
 
         // Starts MainForm with these alarms in alarms.xml as Program does, where it hides to the
