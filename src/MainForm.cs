@@ -237,7 +237,7 @@ namespace Alarm
 
         private void upTimetimer_Tick(object sender, System.EventArgs e)
         {
-            // TickCount turns negative after 24.9 days of uptime; read unsigned, it lasts 49.7 days.
+            // Read unsigned, TickCount counts up to 49.7 days of uptime.
             HMS aHMS = getHMS((uint)Environment.TickCount);
             uptimeMessage.msgLabel.Text = "System Uptime " + Environment.NewLine + aHMS.hour + "Hours, " + aHMS.minute + " mins.";
             // NotifyIcon.Text throws if it is longer than 63 characters; this text is the title,
