@@ -204,7 +204,7 @@ namespace Alarm
             }
         }
 
-        private void channelsList_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void alarmsList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             editAlarm();
         }
@@ -324,10 +324,10 @@ namespace Alarm
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(alarmsFileName);
-                XmlNodeList channelNodeList = doc.ChildNodes[0].ChildNodes;
-                if (channelNodeList.Count > 0)
+                XmlNodeList alarmNodeList = doc.ChildNodes[0].ChildNodes;
+                if (alarmNodeList.Count > 0)
                 {
-                    foreach (XmlNode currentAlarmNode in channelNodeList)
+                    foreach (XmlNode currentAlarmNode in alarmNodeList)
                     {
                         AlarmBean alaBean = new AlarmBean();
                         alaBean.alarmID = currentAlarmNode.ChildNodes[0].InnerText.ToString();
@@ -422,21 +422,21 @@ namespace Alarm
             // Items are copied because deleteAlarm reloads the list, which clears alarmsList.Items
             // while it would otherwise still be enumerated.
             ArrayList alarms = new ArrayList();
-            foreach (AlarmBean currentAlarmDic in alarmsList.Items)
+            foreach (AlarmBean currentAlarm in alarmsList.Items)
             {
-                alarms.Add(currentAlarmDic);
+                alarms.Add(currentAlarm);
             }
-            foreach (AlarmBean currentAlarmDic in alarms)
+            foreach (AlarmBean currentAlarm in alarms)
             {
-                DateTime alarmTime = DateTime.ParseExact(currentAlarmDic.alarmTime, dateTimeFormat, CultureInfo.InvariantCulture);
+                DateTime alarmTime = DateTime.ParseExact(currentAlarm.alarmTime, dateTimeFormat, CultureInfo.InvariantCulture);
                 // An alarm whose minute passed while the app was closed or the machine asleep fires late.
                 if (checkTwoDatesEqual(currentDateTime, alarmTime) || alarmTime < currentDateTime)
                 {
                     AlarmMessage msgForm = new AlarmMessage(this);
-                    msgForm.showMessage(currentAlarmDic.message);
+                    msgForm.showMessage(currentAlarm.message);
                     // Removing a fired alarm keeps it from firing again on the other 5-second
                     // ticks in the same minute.
-                    deleteAlarm(currentAlarmDic);
+                    deleteAlarm(currentAlarm);
                 }
             }
 
@@ -570,7 +570,7 @@ namespace Alarm
             this.alarmsList.Size = new System.Drawing.Size(443, 193);
             this.alarmsList.TabIndex = 2;
             this.toolTip.SetToolTip(this.alarmsList, "Double Click To Edit");
-            this.alarmsList.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.channelsList_MouseDoubleClick);
+            this.alarmsList.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.alarmsList_MouseDoubleClick);
             // 
             // toolTip
             // 
