@@ -330,9 +330,9 @@ namespace Alarm
                     foreach (XmlNode currentAlarmNode in alarmNodeList)
                     {
                         AlarmBean alaBean = new AlarmBean();
-                        alaBean.alarmID = currentAlarmNode.ChildNodes[0].InnerText.ToString();
-                        alaBean.alarmTime = currentAlarmNode.ChildNodes[1].InnerText.ToString();
-                        alaBean.message = currentAlarmNode.ChildNodes[2].InnerText.ToString();
+                        alaBean.alarmID = currentAlarmNode.ChildNodes[0].InnerText;
+                        alaBean.alarmTime = currentAlarmNode.ChildNodes[1].InnerText;
+                        alaBean.message = currentAlarmNode.ChildNodes[2].InnerText;
                         // A duplicate id makes Add throw, and the catch below then shows the error
                         // with only the alarms read before it listed.
                         alarmsDic.Add(alaBean.alarmID, alaBean.message);
@@ -371,7 +371,7 @@ namespace Alarm
                         {
                             // Alarms are matched by id. If none matches, the file is saved
                             // unchanged.
-                            if (currentAlarm.ChildNodes[0].InnerText.ToString() == selectedAlarm.alarmID.ToString())
+                            if (currentAlarm.ChildNodes[0].InnerText == selectedAlarm.alarmID)
                             {
                                 currentAlarm.ChildNodes[1].InnerText = channelsForm.dateTimePicker.Value.ToString(dateTimeFormat, CultureInfo.InvariantCulture);
                                 currentAlarm.ChildNodes[2].InnerText = channelsForm.msgField.Text;
@@ -399,7 +399,7 @@ namespace Alarm
                 XmlNodeList alarmsNodelist = doc.ChildNodes[0].ChildNodes;
                 foreach (XmlNode currentAlarm in alarmsNodelist)
                 {
-                    if (currentAlarm.ChildNodes[0].InnerText.ToString() == selectedAlarm.alarmID.ToString())
+                    if (currentAlarm.ChildNodes[0].InnerText == selectedAlarm.alarmID)
                     {
                         currentAlarm.ParentNode.RemoveChild(currentAlarm);
                         // Stop right after removing so that the node list is not enumerated again
@@ -470,13 +470,11 @@ namespace Alarm
             // Example: 7,384,000 ms is 7384 s, which gives 2 hours, then 184 s left gives 3
             // minutes, then 4 seconds.
             HMS aHMS = new HMS();
-            int dummy;
-            dummy = (int)(milliSec / 1000);
-            aHMS.hour = dummy / 3600;
-            int remainder = dummy % 3600;
+            int seconds = (int)(milliSec / 1000);
+            aHMS.hour = seconds / 3600;
+            int remainder = seconds % 3600;
             aHMS.minute = remainder / 60;
-            dummy = remainder % 60;
-            aHMS.sec = dummy;
+            aHMS.sec = remainder % 60;
             return aHMS;
         }
         #region Settings Load & Save
