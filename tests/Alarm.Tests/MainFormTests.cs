@@ -12,8 +12,8 @@ using Xunit;
 namespace Alarm.Tests
 {
     /// <summary>
-    /// Each job through MainForm as Program starts it. alarms.xml and AlarmConfig lie next to the
-    /// test host.
+    /// The program's uses, through MainForm as Program starts it. alarms.xml and AlarmConfig lie
+    /// next to the test host.
     /// </summary>
     public class MainFormTests : IDisposable
     {
